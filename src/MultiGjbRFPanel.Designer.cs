@@ -811,7 +811,7 @@ namespace ZRM100
         {
             try
             {
-                if ( this.Reader.IsOpened )
+                if ( this.Reader != null )
                 {
                     // 获取GJB工作频率
                     this.bttnGJBGetFre_Click( this, EventArgs.Empty );

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Threading;
 
 using ZRM100_Net;
-using ZRM100_Net.GB;
 
 namespace ZRM100
 {
@@ -899,7 +898,7 @@ namespace ZRM100
                 // length is given in bits: an 12-byte code gives 96.
                 if (tagItem != null && tagItem.Code.Length < 32)
                 {
-                    reader.ISO.SetSelectMask(tagItem.NO, (byte)(tagItem.Code.Length * 8), tagItem.Code);
+                    reader.ISO.SetSelectMask(0, (byte)(tagItem.Code.Length * 8), tagItem.Code);
                 }
                 else
                 {
