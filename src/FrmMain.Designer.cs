@@ -31,12 +31,12 @@ namespace ZRM100
             this.grbConnect = new System.Windows.Forms.GroupBox();
             this.rdbCom = new System.Windows.Forms.RadioButton();
             this.rdbNet = new System.Windows.Forms.RadioButton();
-            this.lblPort = new System.Windows.Forms.Label();
-            this.cmbPort = new System.Windows.Forms.ComboBox();
-            this.lblBaud = new System.Windows.Forms.Label();
-            this.cmbBaud = new System.Windows.Forms.ComboBox();
-            this.lblIPAddr = new System.Windows.Forms.Label();
-            this.txbIPAddr = new System.Windows.Forms.TextBox();
+            this.lblComPort = new System.Windows.Forms.Label();
+            this.cmbComPort = new System.Windows.Forms.ComboBox();
+            this.lblComBaud = new System.Windows.Forms.Label();
+            this.cmbComBaud = new System.Windows.Forms.ComboBox();
+            this.lblNetIPAddr = new System.Windows.Forms.Label();
+            this.txbNetIPAddr = new System.Windows.Forms.TextBox();
             this.lblNetPort = new System.Windows.Forms.Label();
             this.txbNetPort = new System.Windows.Forms.TextBox();
             this.btnOpen = new System.Windows.Forms.Button();
@@ -68,12 +68,12 @@ namespace ZRM100
             // 
             this.grbConnect.Controls.Add(this.rdbCom);
             this.grbConnect.Controls.Add(this.rdbNet);
-            this.grbConnect.Controls.Add(this.lblPort);
-            this.grbConnect.Controls.Add(this.cmbPort);
-            this.grbConnect.Controls.Add(this.lblBaud);
-            this.grbConnect.Controls.Add(this.cmbBaud);
-            this.grbConnect.Controls.Add(this.lblIPAddr);
-            this.grbConnect.Controls.Add(this.txbIPAddr);
+            this.grbConnect.Controls.Add(this.lblComPort);
+            this.grbConnect.Controls.Add(this.cmbComPort);
+            this.grbConnect.Controls.Add(this.lblComBaud);
+            this.grbConnect.Controls.Add(this.cmbComBaud);
+            this.grbConnect.Controls.Add(this.lblNetIPAddr);
+            this.grbConnect.Controls.Add(this.txbNetIPAddr);
             this.grbConnect.Controls.Add(this.lblNetPort);
             this.grbConnect.Controls.Add(this.txbNetPort);
             this.grbConnect.Dock = System.Windows.Forms.DockStyle.Top;
@@ -105,57 +105,57 @@ namespace ZRM100
             this.rdbNet.Text = "网口";
             this.rdbNet.CheckedChanged += new System.EventHandler(this.rdbLink_CheckedChanged);
             // 
-            // lblPort
+            // lblComPort
             // 
-            this.lblPort.AutoSize = true;
-            this.lblPort.Location = new System.Drawing.Point(80, 22);
-            this.lblPort.Name = "lblPort";
-            this.lblPort.Size = new System.Drawing.Size(41, 12);
-            this.lblPort.Text = "串口：";
+            this.lblComPort.AutoSize = true;
+            this.lblComPort.Location = new System.Drawing.Point(80, 22);
+            this.lblComPort.Name = "lblComPort";
+            this.lblComPort.Size = new System.Drawing.Size(41, 12);
+            this.lblComPort.Text = "串口：";
             // 
-            // cmbPort
+            // cmbComPort
             // 
-            this.cmbPort.Location = new System.Drawing.Point(130, 18);
-            this.cmbPort.Name = "cmbPort";
-            this.cmbPort.Size = new System.Drawing.Size(120, 20);
-            this.cmbPort.TabIndex = 2;
+            this.cmbComPort.Location = new System.Drawing.Point(130, 18);
+            this.cmbComPort.Name = "cmbComPort";
+            this.cmbComPort.Size = new System.Drawing.Size(120, 20);
+            this.cmbComPort.TabIndex = 2;
             // 
-            // lblBaud
+            // lblComBaud
             // 
-            this.lblBaud.AutoSize = true;
-            this.lblBaud.Location = new System.Drawing.Point(270, 22);
-            this.lblBaud.Name = "lblBaud";
-            this.lblBaud.Size = new System.Drawing.Size(53, 12);
-            this.lblBaud.Text = "波特率：";
+            this.lblComBaud.AutoSize = true;
+            this.lblComBaud.Location = new System.Drawing.Point(270, 22);
+            this.lblComBaud.Name = "lblComBaud";
+            this.lblComBaud.Size = new System.Drawing.Size(53, 12);
+            this.lblComBaud.Text = "波特率：";
             // 
-            // cmbBaud
+            // cmbComBaud
             // 
-            this.cmbBaud.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbBaud.Items.AddRange(new object[] {
+            this.cmbComBaud.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbComBaud.Items.AddRange(new object[] {
             "115200",
             "230400",
             "380400",
             "460800"});
-            this.cmbBaud.Location = new System.Drawing.Point(330, 18);
-            this.cmbBaud.Name = "cmbBaud";
-            this.cmbBaud.Size = new System.Drawing.Size(90, 20);
-            this.cmbBaud.TabIndex = 3;
+            this.cmbComBaud.Location = new System.Drawing.Point(330, 18);
+            this.cmbComBaud.Name = "cmbComBaud";
+            this.cmbComBaud.Size = new System.Drawing.Size(90, 20);
+            this.cmbComBaud.TabIndex = 3;
             // 
-            // lblIPAddr
+            // lblNetIPAddr
             // 
-            this.lblIPAddr.AutoSize = true;
-            this.lblIPAddr.Location = new System.Drawing.Point(80, 47);
-            this.lblIPAddr.Name = "lblIPAddr";
-            this.lblIPAddr.Size = new System.Drawing.Size(53, 12);
-            this.lblIPAddr.Text = "IP地址：";
+            this.lblNetIPAddr.AutoSize = true;
+            this.lblNetIPAddr.Location = new System.Drawing.Point(80, 47);
+            this.lblNetIPAddr.Name = "lblNetIPAddr";
+            this.lblNetIPAddr.Size = new System.Drawing.Size(53, 12);
+            this.lblNetIPAddr.Text = "IP地址：";
             // 
-            // txbIPAddr
+            // txbNetIPAddr
             // 
-            this.txbIPAddr.Enabled = false;
-            this.txbIPAddr.Location = new System.Drawing.Point(130, 43);
-            this.txbIPAddr.Name = "txbIPAddr";
-            this.txbIPAddr.Size = new System.Drawing.Size(120, 21);
-            this.txbIPAddr.TabIndex = 4;
+            this.txbNetIPAddr.Enabled = false;
+            this.txbNetIPAddr.Location = new System.Drawing.Point(130, 43);
+            this.txbNetIPAddr.Name = "txbNetIPAddr";
+            this.txbNetIPAddr.Size = new System.Drawing.Size(120, 21);
+            this.txbNetIPAddr.TabIndex = 4;
             // 
             // lblNetPort
             // 
@@ -362,12 +362,12 @@ namespace ZRM100
         private System.Windows.Forms.GroupBox grbConnect;
         private System.Windows.Forms.RadioButton rdbCom;
         private System.Windows.Forms.RadioButton rdbNet;
-        private System.Windows.Forms.Label lblPort;
-        private System.Windows.Forms.ComboBox cmbPort;
-        private System.Windows.Forms.Label lblBaud;
-        private System.Windows.Forms.ComboBox cmbBaud;
-        private System.Windows.Forms.Label lblIPAddr;
-        private System.Windows.Forms.TextBox txbIPAddr;
+        private System.Windows.Forms.Label lblComPort;
+        private System.Windows.Forms.ComboBox cmbComPort;
+        private System.Windows.Forms.Label lblComBaud;
+        private System.Windows.Forms.ComboBox cmbComBaud;
+        private System.Windows.Forms.Label lblNetIPAddr;
+        private System.Windows.Forms.TextBox txbNetIPAddr;
         private System.Windows.Forms.Label lblNetPort;
         private System.Windows.Forms.TextBox txbNetPort;
         private System.Windows.Forms.Button btnOpen;

@@ -39,13 +39,13 @@ namespace ZRM100
             settingPanel.SetOwner(this);
             inventoryPanel.SetMultiInit();
 
-            cmbPort.Items.AddRange(SerialPort.GetPortNames());
-            if (cmbPort.Items.Count > 0)
+            cmbComPort.Items.AddRange(SerialPort.GetPortNames());
+            if (cmbComPort.Items.Count > 0)
             {
-                cmbPort.SelectedIndex = 0;
+                cmbComPort.SelectedIndex = 0;
             }
-            cmbBaud.SelectedIndex = 0;
-            txbIPAddr.Text = Settings.Default.IPAddr;
+            cmbComBaud.SelectedIndex = 0;
+            txbNetIPAddr.Text = Settings.Default.IPAddr;
             txbNetPort.Text = Settings.Default.Port;
         }
 
@@ -155,19 +155,19 @@ namespace ZRM100
                 Reader reader = new Reader();
                 if (rdbCom.Checked)
                 {
-                    string strPort = cmbPort.Text.Trim();
+                    string strPort = cmbComPort.Text.Trim();
                     if (strPort.Length == 0)
                     {
                         MessageBox.Show(this, "请输入串口号", Text);
                         return;
                     }
 
-                    reader.Open(strPort, cmbBaud.Text);
-                    WriteLog(MessageType.Info, "打开串口" + strPort + "成功，波特率" + cmbBaud.Text, null);
+                    reader.Open(strPort, cmbComBaud.Text);
+                    WriteLog(MessageType.Info, "打开串口" + strPort + "成功，波特率" + cmbComBaud.Text, null);
                 }
                 else
                 {
-                    string strIPAddr = txbIPAddr.Text.Trim();
+                    string strIPAddr = txbNetIPAddr.Text.Trim();
                     System.Net.IPAddress ipAddr;
                     if (strIPAddr.Length == 0)
                     {
@@ -232,9 +232,9 @@ namespace ZRM100
 
         private void rdbLink_CheckedChanged(object sender, EventArgs e)
         {
-            cmbPort.Enabled = rdbCom.Checked;
-            cmbBaud.Enabled = rdbCom.Checked;
-            txbIPAddr.Enabled = rdbNet.Checked;
+            cmbComPort.Enabled = rdbCom.Checked;
+            cmbComBaud.Enabled = rdbCom.Checked;
+            txbNetIPAddr.Enabled = rdbNet.Checked;
             txbNetPort.Enabled = rdbNet.Checked;
         }
 

@@ -24,7 +24,7 @@ namespace ZRM100.Tests
             using (UiSession ui = new UiSession(false))
             {
                 ui.Check("rdbNet");
-                ui.SetText("txbIPAddr", "127.0.0.1");
+                ui.SetText("txbNetIPAddr", "127.0.0.1");
                 ui.SetText("txbNetPort", "4001");
                 ui.Click("btnOpen");
                 Assert.True(ui.Main.Reader.IsOpenedAsNetwork);
@@ -40,11 +40,11 @@ namespace ZRM100.Tests
         {
             using (UiSession ui = new UiSession(false))
             {
-                ui.SetText("cmbPort", "");
+                ui.SetText("cmbComPort", "");
                 ui.Click("btnOpen");
                 Assert.Equal("请输入串口号", ui.LastMessage);
                 ui.Check("rdbNet");
-                ui.SetText("txbIPAddr", "abc");
+                ui.SetText("txbNetIPAddr", "abc");
                 ui.Click("btnOpen");
                 Assert.Equal("输入的IP地址格式错误，请输入IPv4格式的IP地址", ui.LastMessage);
                 Assert.Null(ui.Main.Reader);

@@ -53,7 +53,7 @@ namespace ZRM100.Tests
             Pump(100);
             if (open)
             {
-                Get<ComboBox>("cmbPort").Text = "COM1";
+                Get<ComboBox>("cmbComPort").Text = "COM1";
                 Click("btnOpen");
                 Assert.NotNull(Main.Reader);
             }
@@ -83,11 +83,48 @@ namespace ZRM100.Tests
                 }
                 else if (OnDialog != null)
                 {
+                    // Posted, so that a message box the handler opens runs its loop outside this tick.
                     Action<Form> handler = OnDialog;
                     OnDialog = null;
-                    handler(form);
+                    form.BeginInvoke(new MethodInvoker(delegate { handler(form); }));
                 }
             }
+        }
+
+        /// <summary>
+        /// A dialog handler that types the path into a file dialog and accepts it.
+        /// </summary>
+        public static Action<Form> ChooseFile(string path)
+        {
+            return delegate(Form form)
+            {
+                foreach (Control control in All(form))
+                {
+                    if (control.GetType() == typeof(ComboBox) && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDown)
+                    {
+                        control.Text = path;
+                    }
+                }
+                foreach (Control control in All(form))
+                {
+                    if (control is Button && (control.Text == "Open" || control.Text == "Save"))
+                    {
+                        ((Button)control).PerformClick();
+                        return;
+                    }
+                }
+            };
+        }
+
+        private static List<Control> All(Control parent)
+        {
+            List<Control> all = new List<Control>();
+            foreach (Control control in parent.Controls)
+            {
+                all.Add(control);
+                all.AddRange(All(control));
+            }
+            return all;
         }
 
         public string Log
