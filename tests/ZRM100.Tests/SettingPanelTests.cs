@@ -43,6 +43,9 @@ namespace ZRM100.Tests
 
                 baud.SelectedIndex = 3;
                 ui.Click("btnBautrateSet", panel);
+                baud.SelectedIndex = -1;
+                ui.Click("btnBautrateGet", panel);
+                Assert.Equal("460800", baud.Text);
                 ui.Check("rdbReboot", panel);
                 ui.Click("btnSetBase", panel);
                 Assert.Equal("复位系统成功", ui.LastMessage);
