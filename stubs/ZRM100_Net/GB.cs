@@ -4,7 +4,7 @@ namespace ZRM100_Net
     /// <summary>
     /// GB标签的写、擦除、灭活和sort掩码（GB和GJB共用）
     /// </summary>
-    public class GB
+    public class GB : TagOperations
     {
         public enum MemBank : byte
         {
@@ -14,18 +14,9 @@ namespace ZRM100_Net
             UserField = 3,
         }
 
-        private readonly Reader m_reader;
-        private readonly Protocol m_protocol;
-
         internal GB(Reader reader, Protocol protocol)
+            : base(reader, protocol)
         {
-            m_reader = reader;
-            m_protocol = protocol;
-        }
-
-        public void InventoryStop(ushort timeout)
-        {
-            m_reader.MultiProto.InventoryStop(timeout);
         }
 
         /// <summary>
@@ -33,52 +24,22 @@ namespace ZRM100_Net
         /// </summary>
         public void SetSortMask(ushort ptr, byte bitLen, byte[] mask)
         {
-            SimDevice dev = m_reader.Device;
-            lock (dev)
-            {
-                dev.GbMaskPtr = ptr;
-                dev.GbMaskLen = bitLen;
-                dev.GbMask = (byte[])mask.Clone();
-            }
-        }
-
-        public void KillTag(byte[] killPwd)
-        {
-            m_reader.Device.StartTagOp(m_protocol, delegate(SimTag tag, byte ok)
-            {
-                return new TagRespItem(tag, tag.Kill(killPwd, ok), new byte[0]);
-            });
-        }
-
-        public TagRespItem GetKillResp(int timeout)
-        {
-            return (TagRespItem)m_reader.Device.NextResp(timeout);
+            Device.SetMask(Protocol.GB, ptr, bitLen, mask);
         }
 
         public void EraseTag(byte[] pwd, MemBank membank, ushort wordPtr, byte wordCount)
         {
-            m_reader.Device.StartTagOp(m_protocol, delegate(SimTag tag, byte ok)
-            {
-                return new TagRespItem(tag, tag.Erase((int)membank, wordPtr, wordCount, pwd, ok), new byte[0]);
-            });
+            Start(delegate(SimTag tag, byte ok) { return tag.Erase((int)membank, wordPtr, wordCount, pwd, ok); });
         }
 
         public TagRespItem GetEraseResp(int timeout)
         {
-            return (TagRespItem)m_reader.Device.NextResp(timeout);
+            return NextResp(timeout);
         }
 
         public void WriteTag(byte[] pwd, MemBank membank, ushort wordPtr, byte[] data)
         {
-            m_reader.Device.StartTagOp(m_protocol, delegate(SimTag tag, byte ok)
-            {
-                return new TagRespItem(tag, tag.Write((int)membank, wordPtr, data, pwd, ok), new byte[0]);
-            });
-        }
-
-        public TagRespItem GetWriteResp(int timeout)
-        {
-            return (TagRespItem)m_reader.Device.NextResp(timeout);
+            Start(delegate(SimTag tag, byte ok) { return tag.Write((int)membank, wordPtr, data, pwd, ok); });
         }
     }
 }

@@ -4,7 +4,7 @@ namespace ZRM100_Net
     /// <summary>
     /// ISO标签的写、灭活和select掩码
     /// </summary>
-    public class ISO
+    public class ISO : TagOperations
     {
         public enum MemBank : byte
         {
@@ -14,16 +14,9 @@ namespace ZRM100_Net
             User = 3,
         }
 
-        private readonly Reader m_reader;
-
         internal ISO(Reader reader)
+            : base(reader, Protocol.ISO)
         {
-            m_reader = reader;
-        }
-
-        public void InventoryStop(ushort timeout)
-        {
-            m_reader.MultiProto.InventoryStop(timeout);
         }
 
         /// <summary>
@@ -31,39 +24,12 @@ namespace ZRM100_Net
         /// </summary>
         public void SetSelectMask(ushort ptr, byte bitLen, byte[] mask)
         {
-            SimDevice dev = m_reader.Device;
-            lock (dev)
-            {
-                dev.IsoMaskPtr = ptr;
-                dev.IsoMaskLen = bitLen;
-                dev.IsoMask = (byte[])mask.Clone();
-            }
-        }
-
-        public void KillTag(byte[] killPwd)
-        {
-            m_reader.Device.StartTagOp(Protocol.ISO, delegate(SimTag tag, byte ok)
-            {
-                return new TagRespItem(tag, tag.Kill(killPwd, ok), new byte[0]);
-            });
-        }
-
-        public TagRespItem GetKillResp(int timeout)
-        {
-            return (TagRespItem)m_reader.Device.NextResp(timeout);
+            Device.SetMask(Protocol.ISO, ptr, bitLen, mask);
         }
 
         public void WriteTag(byte[] accessPwd, MemBank membank, ushort wordPtr, byte[] data)
         {
-            m_reader.Device.StartTagOp(Protocol.ISO, delegate(SimTag tag, byte ok)
-            {
-                return new TagRespItem(tag, tag.Write((int)membank, wordPtr, data, accessPwd, ok), new byte[0]);
-            });
-        }
-
-        public TagRespItem GetWriteResp(int timeout)
-        {
-            return (TagRespItem)m_reader.Device.NextResp(timeout);
+            Start(delegate(SimTag tag, byte ok) { return tag.Write((int)membank, wordPtr, data, accessPwd, ok); });
         }
     }
 }

@@ -183,7 +183,7 @@ namespace ZRM100_Net
                     {
                         int p = (int)tag.Proto;
                         if ((mask & (1 << p)) == 0
-                            || (tag.Proto == Protocol.ISO && !tag.MatchesCode(dev.IsoMaskPtr, dev.IsoMaskLen, dev.IsoMask)))
+                            || (tag.Proto == Protocol.ISO && !dev.MatchesMask(tag, Protocol.ISO)))
                         {
                             continue;
                         }

@@ -341,14 +341,8 @@ namespace ZRM100_Net
             SimDevice dev = Device;
             lock (dev)
             {
-                if (dev.CodeOut >= dev.Current.WhitelistCodes.Count)
-                {
-                    respStatus = 2;
-                    dataLen = 0;
-                    return new byte[0];
-                }
-                byte[] code = dev.Current.WhitelistCodes[dev.CodeOut++];
-                respStatus = dev.CodeOut == dev.Current.WhitelistCodes.Count ? (byte)1 : (byte)0;
+                byte[] code = new byte[0];
+                respStatus = SimDevice.NextFrame(dev.Current.WhitelistCodes, ref dev.CodeOut, ref code);
                 dataLen = (byte)code.Length;
                 return (byte[])code.Clone();
             }
@@ -359,14 +353,9 @@ namespace ZRM100_Net
             SimDevice dev = Device;
             lock (dev)
             {
-                if (dev.CodesFinished)
-                {
-                    dev.Current.WhitelistCodes.Clear();
-                }
                 byte[] code = new byte[length];
                 Array.Copy(data, code, length);
-                dev.Current.WhitelistCodes.Add(code);
-                dev.CodesFinished = endFlag == 1;
+                SimDevice.AppendFrame(dev.Current.WhitelistCodes, ref dev.CodesFinished, code, endFlag);
                 dev.AddLog("SetWhitelist " + length + " bytes");
             }
         }
@@ -407,13 +396,7 @@ namespace ZRM100_Net
             SimDevice dev = Device;
             lock (dev)
             {
-                if (dev.RuleOut >= dev.Current.WhitelistRules.Count)
-                {
-                    respStatus = 2;
-                    return;
-                }
-                rule = dev.Current.WhitelistRules[dev.RuleOut++];
-                respStatus = dev.RuleOut == dev.Current.WhitelistRules.Count ? (byte)1 : (byte)0;
+                respStatus = SimDevice.NextFrame(dev.Current.WhitelistRules, ref dev.RuleOut, ref rule);
             }
         }
 
@@ -422,16 +405,11 @@ namespace ZRM100_Net
             SimDevice dev = Device;
             lock (dev)
             {
-                if (dev.RulesFinished)
-                {
-                    dev.Current.WhitelistRules.Clear();
-                }
-                if (dev.Current.WhitelistRules.Count >= MAX_WHITELIST_RULES)
+                if (!dev.RulesFinished && dev.Current.WhitelistRules.Count >= MAX_WHITELIST_RULES)
                 {
                     throw new ReaderException(ReaderException.ERROR_INVALID_PARAM, "白名单规则最多5条");
                 }
-                dev.Current.WhitelistRules.Add(rule);
-                dev.RulesFinished = endFlag == 1;
+                SimDevice.AppendFrame(dev.Current.WhitelistRules, ref dev.RulesFinished, rule, endFlag);
                 dev.AddLog("SetWhitelistRule bank " + rule.Membank + " ptr " + rule.Pointer);
             }
         }
