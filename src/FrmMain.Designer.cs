@@ -78,7 +78,7 @@ namespace ZRM100
             this.grbConnect.Controls.Add(this.txbNetPort);
             this.grbConnect.Dock = System.Windows.Forms.DockStyle.Top;
             this.grbConnect.Name = "grbConnect";
-            this.grbConnect.Size = new System.Drawing.Size(784, 72);
+            this.grbConnect.Size = new System.Drawing.Size(900, 72);
             this.grbConnect.TabIndex = 0;
             this.grbConnect.TabStop = false;
             this.grbConnect.Text = "连接读写器";
@@ -197,7 +197,7 @@ namespace ZRM100
             this.tabMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabMain.Name = "tabMain";
             this.tabMain.SelectedIndex = 0;
-            this.tabMain.Size = new System.Drawing.Size(784, 450);
+            this.tabMain.Size = new System.Drawing.Size(900, 528);
             this.tabMain.TabIndex = 2;
             // 
             // tabInventory
@@ -333,14 +333,14 @@ namespace ZRM100
             this.txbLog.Name = "txbLog";
             this.txbLog.ReadOnly = true;
             this.txbLog.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txbLog.Size = new System.Drawing.Size(784, 120);
+            this.txbLog.Size = new System.Drawing.Size(900, 120);
             this.txbLog.TabIndex = 3;
             // 
             // FrmMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(784, 642);
+            this.ClientSize = new System.Drawing.Size(900, 720);
             this.Controls.Add(this.tabMain);
             this.Controls.Add(this.txbLog);
             this.Controls.Add(this.btnOpen);

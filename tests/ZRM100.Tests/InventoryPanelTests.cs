@@ -34,6 +34,8 @@ namespace ZRM100.Tests
 
         internal static List<string[]> InventoryFor(UiSession ui, Control panel, string button, string seconds)
         {
+            ui.SetText("txbPageLines", "30", panel);
+            ui.Click("btnFirstPage", panel);
             ui.Check("rdbScene1", panel);
             ui.SetText("txbInvTime", seconds, panel);
             ui.RunOperation(button, panel);
