@@ -50,5 +50,20 @@ namespace ZRM100.Tests
                 Assert.Null(ui.Main.Reader);
             }
         }
+
+        [Fact]
+        public void PanelsStayQuietWhileTheReaderIsClosed()
+        {
+            using (UiSession ui = new UiSession(false))
+            {
+                foreach (string panel in new[] { "inventoryPanel", "multiReadPanel", "multiWritePanel", "multiKillPanel",
+                    "whitelistPanel", "multiIsoRFPanel", "multiGbRFPanel", "multiGjbRFPanel", "settingPanel" })
+                {
+                    ui.Panel(panel);
+                }
+                UiSession.Pump(200);
+                Assert.Empty(ui.Messages);
+            }
+        }
     }
 }
