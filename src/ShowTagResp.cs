@@ -6,13 +6,13 @@ using ZRM100_Net;
 namespace ZRM100
 {
     /// <summary>
-    /// 读、写、擦除或灭活列表中的一个标签：最近一次响应和响应次数
+    /// 读、写、擦除或灭活列表中的一个标签：最近一次响应和响应次数。
+    /// 操作类型（1读、2写、3擦除、5灭活）由调用方放在RespKey里，这里不再保存。
     /// </summary>
     public class ShowTagResp
     {
         public ShowTagResp(byte type, TagRespItem item)
         {
-            Type = type;
             IncCount(item);
         }
 
@@ -21,11 +21,9 @@ namespace ZRM100
         /// </summary>
         public ShowTagResp(byte type, TagRespItem item, byte epcLen, byte[] epc)
         {
-            Type = type;
             IncCount(item, epcLen, epc);
         }
 
-        public byte Type { get; private set; }
         public byte TagStatus { get; private set; }
         public ListViewItem ListViewItem { get; set; }
         public byte[] PC { get; private set; }
