@@ -349,6 +349,7 @@ namespace ZRM100
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "UHF RFID读写器";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMain_FormClosing);
+            this.Load += new System.EventHandler(this.FrmMain_Load);
             this.grbConnect.ResumeLayout(false);
             this.grbConnect.PerformLayout();
             this.tabMain.ResumeLayout(false);

@@ -238,6 +238,16 @@ namespace ZRM100
             txbNetPort.Enabled = rdbNet.Checked;
         }
 
+        private void FrmMain_Load(object sender, EventArgs e)
+        {
+            // 各页面先显示一次，使其Load在打开读写器之前运行，打开后读取的设置不再被Load覆盖
+            foreach (TabPage page in tabMain.TabPages)
+            {
+                tabMain.SelectedTab = page;
+            }
+            tabMain.SelectedIndex = 0;
+        }
+
         private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             m_bClosed = true;

@@ -1,3 +1,5 @@
+using System.Windows.Forms;
+
 using Xunit;
 
 namespace ZRM100.Tests
@@ -63,6 +65,22 @@ namespace ZRM100.Tests
                 }
                 UiSession.Pump(200);
                 Assert.Empty(ui.Messages);
+            }
+        }
+
+        [Fact]
+        public void PanelsFirstShownAfterOpenShowTheReadersValues()
+        {
+            using (UiSession ui = new UiSession())
+            {
+                ui.Main.Reader.SetWhitelistSwitch(0);
+                ui.Main.Reader.SetTemperature(62, 0);
+                ui.Click("btnOpen");
+                ui.Click("btnOpen");
+                Control whitelist = ui.Panel("whitelistPanel");
+                Assert.True(ui.Get<RadioButton>("rbnClose", whitelist).Checked);
+                Control setting = ui.Panel("settingPanel");
+                Assert.Equal("62", ui.Get<TextBox>("txbTempLimit", setting).Text);
             }
         }
     }
