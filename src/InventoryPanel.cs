@@ -326,9 +326,9 @@ namespace ZRM100
                     }
                     else
                     {
-                        // On the last page, the offset rounds down to a multiple of the page size.
-                        // For example, 75 tags with 30 lines gives 60.
-                        m_iPageIndex = m_tags.Count / m_iPageLines * m_iPageLines;
+                        // On the last page, the offset is that of the page holding the last tag.
+                        // For example, 75 tags with 30 lines gives 60, and 60 tags gives 30.
+                        m_iPageIndex = (m_tags.Count - 1) / m_iPageLines * m_iPageLines;
                     }
                 }
 
@@ -347,7 +347,7 @@ namespace ZRM100
                 UpdatePageLines();
                 lock (m_tags)
                 {
-                    m_iPageIndex = m_tags.Count / m_iPageLines * m_iPageLines;
+                    m_iPageIndex = (m_tags.Count - 1) / m_iPageLines * m_iPageLines;
                 }
 
                 ShowTag();
@@ -519,11 +519,15 @@ namespace ZRM100
         private void SaveTags(String fileName)
         {
             // The header is built from the column texts joined by commas, with the trailing comma
-            // removed.
+            // removed. The type column is left out, as the rows hold no type.
             StringBuilder sb = new StringBuilder(128);
 
             foreach (ColumnHeader ch in lsvTags.Columns)
             {
+                if (ch == colProto)
+                {
+                    continue;
+                }
                 sb.Append(ch.Text);
                 sb.Append(',');
             }

@@ -178,9 +178,15 @@ namespace ZRM100.Tests
                 ui.Click("btnNextPage", panel);
                 Assert.Equal(new[] { "3", "4" }, Rows(ui, panel).Select(r => r[0]));
                 ui.Click("btnLastPage", panel);
-                Assert.Equal((count / 2 * 2 + 1).ToString(), Rows(ui, panel)[0][0]);
+                Assert.Equal(((count - 1) / 2 * 2 + 1).ToString(), Rows(ui, panel)[0][0]);
                 ui.Click("btnPrevPage", panel);
-                Assert.Equal((count / 2 * 2 - 1).ToString(), Rows(ui, panel)[0][0]);
+                Assert.Equal(((count - 1) / 2 * 2 - 1).ToString(), Rows(ui, panel)[0][0]);
+                // A count that is a multiple of the page size: the last page holds the last tags.
+                lines.Text = count.ToString();
+                ui.Click("btnLastPage", panel);
+                Assert.Equal(count, Rows(ui, panel).Count);
+                ui.Click("btnNextPage", panel);
+                Assert.Equal(count, Rows(ui, panel).Count);
 
                 lines.Text = "abc";
                 ui.Click("btnFirstPage", panel);
@@ -217,7 +223,11 @@ namespace ZRM100.Tests
                 string[] lines = File.ReadAllLines(path, System.Text.Encoding.Default);
                 Assert.Equal(rows.Count + 1, lines.Length);
                 Assert.StartsWith("序号,", lines[0]);
-                Assert.Contains(lines, l => l.StartsWith("0,") && l.Contains("," + rows[0][2] + "," + rows[0][3] + ","));
+                string[] header = lines[0].Split(',');
+                string[] first = lines[1].Split(',');
+                Assert.Equal(header.Length, first.Length);
+                Assert.Equal("0", first[0]);
+                Assert.Equal(rows[0][2], first[System.Array.IndexOf(header, "编码")]);
 
                 ui.Click("btnClear", panel);
                 Assert.Empty(Rows(ui, panel));
