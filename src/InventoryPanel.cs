@@ -476,7 +476,7 @@ namespace ZRM100
             {
                 throw new Exception("输入的每页显示行数必须是数字");
             }
-            else if (itmp < 0 || itmp > 65535)
+            else if (itmp < 1 || itmp > 65535)
             {
                 throw new Exception("输入的每页显示行数必须是 1~65535 之间的数");
             }
@@ -542,7 +542,8 @@ namespace ZRM100
                 writer.WriteLine(sb.ToString());
 
                 Int32 num = 0;
-                foreach (ShowTagItem sti in m_tags2)
+                // TagItems copies the list under the lock, so an inventory run may go on adding tags.
+                foreach (ShowTagItem sti in TagItems)
                 {
                     sb.Length = 0;
                     // Exported rows are numbered from 0, while the list numbers from 1.
@@ -1553,8 +1554,8 @@ namespace ZRM100
 
         /// <summary>
         /// Turning the setting off rechecks all six boxes, which restores the column widths through
-        /// their handlers. It also sends the full 0x3f to the reader. A message is shown only when
-        /// there is no reader; errors from the reader call are swallowed.
+        /// their handlers. It also sends the full 0x3f to the reader, and shows a message when there
+        /// is no reader or the reader call fails.
         /// </summary>
         private void cbx_useFieldsSetting_CheckedChanged(object sender, EventArgs e)
         {
@@ -1588,6 +1589,10 @@ namespace ZRM100
                     if (isSetReader)
                     {
                         MessageBox.Show(this, "连接失败：" + ex.Message, this.Text);
+                    }
+                    else
+                    {
+                        MessageBox.Show(this, "设置盘点字段失败：" + ex.Message, this.Text);
                     }
                 }
             }

@@ -666,7 +666,7 @@ namespace ZRM100
                     stepFreq = Util.NumberFromString( step );
                     if ( stepFreq < 0 || stepFreq > 2000 )
                     {
-                        throw new Exception( "输入的\"信道间隔频率\"值必须是0~500（包括0和500）之间的整数" );
+                        throw new Exception( "输入的\"信道间隔频率\"值必须是0~2000（包括0和2000）之间的整数" );
                     }
                     count = Util.NumberFromString( cnt );
                     if ( count < 1 || count > 50 )

@@ -409,7 +409,7 @@ namespace ZRM100
                     channelStep = Util.NumberFromString(channelStepStr);
                     if (channelStep < 0 || channelStep > 2000)
                     {
-                        throw new Exception("输入的\"信道间隔频率\"值必须是0~500（包括0和500）之间的整数");
+                        throw new Exception("输入的\"信道间隔频率\"值必须是0~2000（包括0和2000）之间的整数");
                     }
                     channelCount = Util.NumberFromString(channelCountStr);
                     if (channelCount < 1 || channelCount > 50)

@@ -53,8 +53,8 @@ namespace ZRM100
         {
             try
             {
-                // Unticking with no tag chosen also lands here, and the tick is forced off so that
-                // a single-tag run always has a chosen tag.
+                // Unticking with no tag chosen also lands here: the chosen tag is dropped and the
+                // tick is forced off, so that a single-tag run always has a chosen tag.
                 ShowTagItem item = cmbTags.SelectedItem as ShowTagItem;
                 if (item != null)
                 {
@@ -73,6 +73,7 @@ namespace ZRM100
                 }
                 else
                 {
+                    m_tagItem = null;
                     lblSelectedTag.ForeColor = SystemColors.ControlDark;
                     lblSelectedTag.Text = "提示：单标签灭活需要勾选目标标签, 批量标签灭活无需选择.";
                     cbxSelectTag.Checked = false;
@@ -347,13 +348,24 @@ namespace ZRM100
                 #region 取消单次盘点
 
                 // The same button acts as the stop button while a run is active. It asks the
-                // worker to stop, waits for it, then stops the reader before restoring the
-                // buttons.
+                // worker to stop, waits for it, then stops the running protocol on the reader
+                // before restoring the buttons.
                 if (InOperation)
                 {
                     StopOperation = true;
                     CloseOperationThread();
-                    reader.ISO.InventoryStop(s_usStopInventoryTimeout);
+                    if (m_strProto == "ISO")
+                    {
+                        reader.ISO.InventoryStop(s_usStopInventoryTimeout);
+                    }
+                    else if (m_strProto == "GB")
+                    {
+                        reader.GB.InventoryStop(s_usStopInventoryTimeout);
+                    }
+                    else
+                    {
+                        reader.GJB.InventoryStop(s_usStopInventoryTimeout);
+                    }
                     btnKillTag.Text = "灭活标签";
                     EnabledButton(true);
                     return;
@@ -393,9 +405,10 @@ namespace ZRM100
                     m_tags.Clear();
                 }
 
-                // The password is stored in a field before the thread starts, so the worker never
-                // reads the text box.
+                // The password and the protocol are stored in fields before the thread starts, so
+                // the worker never reads the text box or the combo box.
                 m_arrPwd = arrNewPwd;
+                m_strProto = cbxProtoSelect.SelectedItem.ToString();
 
                 WriteLog(MessageType.Info, "开始执行灭活标签", null);
                 m_thOperation = new Thread(KillTagThread);
@@ -439,11 +452,11 @@ namespace ZRM100
                     Reader reader = Reader;
                     if (reader != null)
                     {
-                        if (cbxProtoSelect.SelectedItem.ToString() == "ISO")
+                        if (m_strProto == "ISO")
                         {
                             reader.ISO.InventoryStop(s_usStopInventoryTimeout);
                         }
-                        else if (cbxProtoSelect.SelectedItem.ToString() == "GB")
+                        else if (m_strProto == "GB")
                         {
 
                             reader.GB.InventoryStop(s_usStopInventoryTimeout);
@@ -507,7 +520,7 @@ namespace ZRM100
                 // every tag in range.
                 if (item != null && item.Code.Length < 32)
                 {
-                    if (cbxProtoSelect.SelectedItem.ToString() == "ISO")
+                    if (m_strProto == "ISO")
                     {
                         // The mask starts at bit 0 of the tag region, so only tags whose code
                         // begins with these bytes are matched.
@@ -520,7 +533,7 @@ namespace ZRM100
                 }
                 else
                 {
-                    if (cbxProtoSelect.SelectedItem.ToString() == "ISO")
+                    if (m_strProto == "ISO")
                     {
                         // A zero-length mask clears any mask left over from an earlier single-tag
                         // run, so the batch run is not narrowed by it.
@@ -536,15 +549,15 @@ namespace ZRM100
 
                 #region 灭活标签
 
-                if (cbxProtoSelect.SelectedItem.ToString() == "ISO")
+                if (m_strProto == "ISO")
                 {
                     reader.ISO.KillTag(m_arrPwd);
                 }
-                else if (cbxProtoSelect.SelectedItem.ToString() == "GB")
+                else if (m_strProto == "GB")
                 {
                     reader.GB.KillTag(m_arrPwd);
                 }
-                else if (cbxProtoSelect.SelectedItem.ToString() == "GJB")
+                else if (m_strProto == "GJB")
                 {
                     reader.GJB.KillTag(m_arrPwd);
                 }
@@ -554,15 +567,15 @@ namespace ZRM100
                     TagRespItem resp;
                     try
                     {
-                        if (cbxProtoSelect.SelectedItem.ToString() == "ISO")
+                        if (m_strProto == "ISO")
                         {
                             resp = reader.ISO.GetKillResp(1000);
                         }
-                        else if (cbxProtoSelect.SelectedItem.ToString() == "GB")
+                        else if (m_strProto == "GB")
                         {
                             resp = reader.GB.GetKillResp(1000);
                         }
-                        else if (cbxProtoSelect.SelectedItem.ToString() == "GJB")
+                        else if (m_strProto == "GJB")
                         {
                             resp = reader.GJB.GetKillResp(1000);
                         }
@@ -848,6 +861,8 @@ namespace ZRM100
 
         //操作的密码
         private byte[] m_arrPwd = s_arrEmptyPwd;
+        //操作的协议
+        private string m_strProto;
         #endregion
 
         #region 组件设计器生成的代码

@@ -495,11 +495,13 @@ namespace ZRM100
                     m_multiReadParam.m_paramCount = m_protoMask;
 
                     // All three protocol groups are parsed even when disabled. getReadParam
-                    // reports its own input errors, and the read still starts afterwards with
-                    // whatever values were already in the block.
+                    // reports its own input errors, and the read does not start after one.
                     for (byte i = 0; i < 3; i++)
                     {
-                        getReadParam(i);
+                        if (!getReadParam(i))
+                        {
+                            return;
+                        }
                     }
 
                     lsvTags.Items.Clear();
@@ -530,10 +532,10 @@ namespace ZRM100
         }
         /// <summary>
         /// Fills parameter set i+1 from the input group for protocol i: 0 is ISO, 1 is GB, 2 is
-        /// GJB. Errors are shown here and never rethrown, so the caller cannot tell that parsing
-        /// failed.
+        /// GJB. Errors are shown here and never rethrown; the result tells the caller whether
+        /// parsing succeeded.
         /// </summary>
-        private void getReadParam(byte i)
+        private bool getReadParam(byte i)
         {
             try
             {
@@ -583,12 +585,10 @@ namespace ZRM100
                         throw new Exception("【ISO】请先输入\"数据长度\"值");
                     }
                     int iWordCount = Util.NumberFromString(szWordCount);
-                    if (iWordCount < 0 || iWordCount > UInt16.MaxValue)
+                    if (iWordCount < 0 || iWordCount > Byte.MaxValue)
                     {
-                        throw new Exception("【ISO】输入的\"数据长度\"值必须是0~65535（包括0和65535）之间的整数");
+                        throw new Exception("【ISO】输入的\"数据长度\"值必须是0~255（包括0和255）之间的整数");
                     }
-                    // The ISO length is accepted up to 65535 but cast to byte. An input of 300
-                    // becomes 44.
                     wordCount = (byte)iWordCount;
 
                     string szPwd = this.txbRWPwd.Text.Trim();
@@ -788,6 +788,7 @@ namespace ZRM100
                     m_multiReadParam.m_wordCount3 = wordCount;
                     m_multiReadParam.m_arrPwd3 = arrPwd;
                 }
+                return true;
             }
             catch (Exception ex)
             {
@@ -795,7 +796,7 @@ namespace ZRM100
                 WriteLog(MessageType.Error, "读标签失败：", ex);
                 MessageBox.Show(this, "读标签失败：" + ex.Message, "提示");
             }
-            return;
+            return false;
         }
         private void MultiReadPanel_Load(object sender, EventArgs e)
         {
@@ -1090,6 +1091,7 @@ namespace ZRM100
                 ShowTagItem tagItem = cmbTags.SelectedItem as ShowTagItem;
                 if (tagItem == null)
                 {
+                    m_tagItem = null;
                     lblSelectedTag.ForeColor = System.Drawing.SystemColors.ControlDark;
                     lblSelectedTag.Text = "提示：单标签读取需要勾选目标标签, 批量标签读取无需选择.";
                     // If no tag is chosen, the box is unchecked again. Setting Checked re-enters

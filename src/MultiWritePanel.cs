@@ -82,6 +82,7 @@ namespace ZRM100 {
                 ShowTagItem itm = cmbTags.SelectedItem as ShowTagItem;
                 if (itm == null)
                 {
+                    m_tagItem = null;
                     lblSelectedTag.ForeColor = SystemColors.ControlDark;
                     lblSelectedTag.Text = "提示：单标签写入需要勾选目标标签, 批量标签写入无需选择.";
                     cbxSelectTag.Checked = false;
@@ -333,11 +334,11 @@ namespace ZRM100 {
                     reader.GB.SetSortMask(0, (byte)0, Util.EmptyArray);
                 }
 
-                if (cbxProtoSelect.SelectedItem.ToString() == "GB")
+                if (m_strProto == "GB")
                 {
                     reader.GB.EraseTag(m_arrPwd, m_gb_membank, m_usWordPtr, m_btWordCount);
                 }
-                else if (cbxProtoSelect.SelectedItem.ToString() == "GJB")
+                else if (m_strProto == "GJB")
                 {
                     reader.GJB.EraseTag(m_arrPwd, m_gjb_membank, m_usWordPtr, m_btWordCount);
                 }
@@ -346,11 +347,11 @@ namespace ZRM100 {
                     TagRespItem item;
                     try
                     {
-                        if (cbxProtoSelect.SelectedItem.ToString() == "GB")
+                        if (m_strProto == "GB")
                         {
                              item = reader.GB.GetEraseResp(1000);
                         }
-                        else if (cbxProtoSelect.SelectedItem.ToString() == "GJB")
+                        else if (m_strProto == "GJB")
                         {
                              item = reader.GJB.GetEraseResp(1000);
                         }
@@ -629,6 +630,7 @@ namespace ZRM100 {
                     m_tags.Clear();
                 }
                 m_arrPwd = arrPwd;
+                m_strProto = cbxProtoSelect.SelectedItem.ToString();
                 if (cbxProtoSelect.SelectedItem.ToString() == "GB")
                 {
                     m_gb_membank = gb_membank;
@@ -808,6 +810,7 @@ namespace ZRM100 {
                     m_tags.Clear();
                 }
                 m_arrPwd = arrPwd;
+                m_strProto = cbxProtoSelect.SelectedItem.ToString();
                 if (cbxProtoSelect.SelectedItem.ToString() == "GB")
                 {
                     m_gb_membank = gb_membank;
@@ -859,7 +862,7 @@ namespace ZRM100 {
                 // of the one checked tag.
                 if (tagitem != null && tagitem.Code.Length < 32)
                 {
-                    if (cbxProtoSelect.SelectedItem.ToString() == "ISO")
+                    if (m_strProto == "ISO")
                     {
                         reader.ISO.SetSelectMask(0, (byte)(tagitem.Code.Length * 8), tagitem.Code);
                     }
@@ -870,7 +873,7 @@ namespace ZRM100 {
                 }
                 else
                 {
-                    if (cbxProtoSelect.SelectedItem.ToString() == "ISO")
+                    if (m_strProto == "ISO")
                     {
                         reader.ISO.SetSelectMask(0, (byte)0, Util.EmptyArray);
                     }
@@ -880,11 +883,11 @@ namespace ZRM100 {
                     }
                 }
 
-                if (cbxProtoSelect.SelectedItem.ToString() == "ISO")
+                if (m_strProto == "ISO")
                 {
                     reader.ISO.WriteTag(m_arrPwd, m_iso_membank, m_usWordPtr, m_arrWrittenData);
                 }
-                else if (cbxProtoSelect.SelectedItem.ToString() == "GB")
+                else if (m_strProto == "GB")
                 {
                     reader.GB.WriteTag(m_arrPwd, m_gb_membank, m_usWordPtr, m_arrWrittenData);
                 }
@@ -897,15 +900,15 @@ namespace ZRM100 {
                     TagRespItem item;
                     try
                     {
-                        if (cbxProtoSelect.SelectedItem.ToString() == "ISO")
+                        if (m_strProto == "ISO")
                         {
                             item = reader.ISO.GetWriteResp(1000);
                         }
-                        else if (cbxProtoSelect.SelectedItem.ToString() == "GB")
+                        else if (m_strProto == "GB")
                         {
                             item = reader.GB.GetWriteResp(1000);
                         }
-                        else if (cbxProtoSelect.SelectedItem.ToString() == "GJB")
+                        else if (m_strProto == "GJB")
                         {
                             item = reader.GJB.GetWriteResp(1000);
                         }
@@ -1126,13 +1129,14 @@ namespace ZRM100 {
                     m_tags.Clear();
                 }
                 m_arrPwd = arrPwd;
+                m_strProto = cbxProtoSelect.SelectedItem.ToString();
                 m_iso_membank = iso_membank;
                 m_usWordPtr = (ushort)iStartWordPtr;
                 m_arrWrittenData = arrWrData;
                 WriteLog(MessageType.Info, "开始执行写标签", null);
 
-                // ISO writes share WriteTagThread with GB and GJB; the selected protocol is read
-                // again inside the thread.
+                // ISO writes share WriteTagThread with GB and GJB, which tells them apart by
+                // m_strProto.
                 m_thOperation = new Thread(new ThreadStart(WriteTagThread));
                 EnabledButton(false);
                 btnISOWrite.Enabled = true;
@@ -1229,6 +1233,11 @@ namespace ZRM100 {
         private ISO.MemBank m_iso_membank = ISO.MemBank.Uii;
         private static readonly byte[] s_arrEmptyPwd = new byte[4];
         private byte[] m_arrPwd = MultiWritePanel.s_arrEmptyPwd;
+        /// <summary>
+        /// The protocol chosen when the operation started; the worker reads it instead of the
+        /// combo box.
+        /// </summary>
+        private string m_strProto;
         private byte[] m_arrWrittenData = Util.EmptyArray;
         /// <summary>
         /// Characters that FormatText treats as separators between hex groups.

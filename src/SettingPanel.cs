@@ -719,7 +719,7 @@ namespace ZRM100
                 // Being a byte, it wraps from 255 to 0 on files with more than 255 blocks.
                 byte index = 1;
 
-                using (FileStream file = new FileStream(fileName, FileMode.Open))
+                using (FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                 {
                     // Each 0xC0 call with no payload and a 15-second timeout comes before a frame
                     // that starts a phase: the header frame, the first data block and the closing

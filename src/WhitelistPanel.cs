@@ -164,8 +164,7 @@ namespace ZRM100
                     return;
                 }
 
-                // Holds at most 1024 lines. A file with more lines runs past the end of this
-                // array.
+                // Starts with 1024 lines and doubles whenever it is full.
                 String[] LineString = new String[1024];
                 int Lines = 0;                  //行数计数
                 int length = Int32.MaxValue;    //长度无限制
@@ -194,6 +193,10 @@ namespace ZRM100
                         }
 
                         Lines++;    //行数加1
+                        if (Lines == LineString.Length)
+                        {
+                            Array.Resize(ref LineString, Lines * 2);
+                        }
                     }
                 }
 
@@ -570,37 +573,37 @@ namespace ZRM100
                     if (i == 0)
                     {
                         cbxMembank1.SelectedIndex = (int)selectRule[i].Membank;
-                        // Pointer is Int16, so an address above 32767 is shown here as a negative
-                        // number.
-                        tbxStartAddr1.Text = selectRule[i].Pointer.ToString();
+                        // Pointer is Int16, so it is shown as unsigned to keep addresses above
+                        // 32767 positive.
+                        tbxStartAddr1.Text = ((UInt16)selectRule[i].Pointer).ToString();
                         tbxMask1.Text = Util.HexArrayToString(selectRule[i].Mask, 0, selectRule[i].MaskLen);
                         cbxEnable1.Checked = true;
                     }
                     else if (i == 1)
                     {
                         cbxMembank2.SelectedIndex = (int)selectRule[i].Membank;
-                        tbxStartAddr2.Text = selectRule[i].Pointer.ToString();
+                        tbxStartAddr2.Text = ((UInt16)selectRule[i].Pointer).ToString();
                         tbxMask2.Text = Util.HexArrayToString(selectRule[i].Mask, 0, selectRule[i].MaskLen);
                         cbxEnable2.Checked = true;
                     }
                     else if (i == 2)
                     {
                         cbxMembank3.SelectedIndex = (int)selectRule[i].Membank;
-                        tbxStartAddr3.Text = selectRule[i].Pointer.ToString();
+                        tbxStartAddr3.Text = ((UInt16)selectRule[i].Pointer).ToString();
                         tbxMask3.Text = Util.HexArrayToString(selectRule[i].Mask, 0, selectRule[i].MaskLen);
                         cbxEnable3.Checked = true;
                     }
                     else if (i == 3)
                     {
                         cbxMembank4.SelectedIndex = (int)selectRule[i].Membank;
-                        tbxStartAddr4.Text = selectRule[i].Pointer.ToString();
+                        tbxStartAddr4.Text = ((UInt16)selectRule[i].Pointer).ToString();
                         tbxMask4.Text = Util.HexArrayToString(selectRule[i].Mask, 0, selectRule[i].MaskLen);
                         cbxEnable4.Checked = true;
                     }
                     else if (i == 4)
                     {
                         cbxMembank5.SelectedIndex = (int)selectRule[i].Membank;
-                        tbxStartAddr5.Text = selectRule[i].Pointer.ToString();
+                        tbxStartAddr5.Text = ((UInt16)selectRule[i].Pointer).ToString();
                         tbxMask5.Text = Util.HexArrayToString(selectRule[i].Mask, 0, selectRule[i].MaskLen);
                         cbxEnable5.Checked = true;
                     }
@@ -1004,35 +1007,35 @@ namespace ZRM100
                     if (i == 0)
                     {
                         cbxMembank1.SelectedIndex = (int)selectRule[i].Membank;
-                        tbxStartAddr1.Text = selectRule[i].Pointer.ToString();
+                        tbxStartAddr1.Text = ((UInt16)selectRule[i].Pointer).ToString();
                         tbxMask1.Text = Util.HexArrayToString(selectRule[i].Mask, 0, selectRule[i].MaskLen);
                         cbxEnable1.Checked = true;
                     }
                     else if (i == 1)
                     {
                         cbxMembank2.SelectedIndex = (int)selectRule[i].Membank;
-                        tbxStartAddr2.Text = selectRule[i].Pointer.ToString();
+                        tbxStartAddr2.Text = ((UInt16)selectRule[i].Pointer).ToString();
                         tbxMask2.Text = Util.HexArrayToString(selectRule[i].Mask, 0, selectRule[i].MaskLen);
                         cbxEnable2.Checked = true;
                     }
                     else if (i == 2)
                     {
                         cbxMembank3.SelectedIndex = (int)selectRule[i].Membank;
-                        tbxStartAddr3.Text = selectRule[i].Pointer.ToString();
+                        tbxStartAddr3.Text = ((UInt16)selectRule[i].Pointer).ToString();
                         tbxMask3.Text = Util.HexArrayToString(selectRule[i].Mask, 0, selectRule[i].MaskLen);
                         cbxEnable3.Checked = true;
                     }
                     else if (i == 3)
                     {
                         cbxMembank4.SelectedIndex = (int)selectRule[i].Membank;
-                        tbxStartAddr4.Text = selectRule[i].Pointer.ToString();
+                        tbxStartAddr4.Text = ((UInt16)selectRule[i].Pointer).ToString();
                         tbxMask4.Text = Util.HexArrayToString(selectRule[i].Mask, 0, selectRule[i].MaskLen);
                         cbxEnable4.Checked = true;
                     }
                     else if (i == 4)
                     {
                         cbxMembank5.SelectedIndex = (int)selectRule[i].Membank;
-                        tbxStartAddr5.Text = selectRule[i].Pointer.ToString();
+                        tbxStartAddr5.Text = ((UInt16)selectRule[i].Pointer).ToString();
                         tbxMask5.Text = Util.HexArrayToString(selectRule[i].Mask, 0, selectRule[i].MaskLen);
                         cbxEnable5.Checked = true;
                     }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 using Xunit;
@@ -77,9 +78,17 @@ namespace ZRM100.Tests
                 ui.Click("btnKillTag", panel);
                 Assert.DoesNotContain("开始执行灭活标签", ui.Log);
 
+                // A tag chosen, the list reloaded, then the tick taken off: the kill goes to every tag.
                 ui.Answer = "Yes";
+                MultiReadPanelTests.ChooseTag(ui, panel, "5A 5A 00 00 00 00 00 02");
+                Inventory(ui);
+                ComboBox tags = ui.Get<ComboBox>("cmbTags", ui.Panel(panel.Name));
+                tags.DroppedDown = true;
+                UiSession.Pump(50);
+                tags.DroppedDown = false;
+                ui.Get<CheckBox>("cbxSelectTag", panel).Checked = false;
                 ui.RunOperation("btnKillTag", panel);
-                Assert.Contains("标签返回错误：0x04", ui.Log);
+                Assert.Equal(2, Regex.Matches(ui.Log, "标签返回错误：0x04").Count);
                 Assert.Empty(MultiReadPanelTests.Rows(ui, panel));
                 Assert.Contains("5A 5A 00 00 00 00 00 01", Inventory(ui));
             }

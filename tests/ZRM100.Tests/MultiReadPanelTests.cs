@@ -137,6 +137,7 @@ namespace ZRM100.Tests
                 SetIsoRead(ui, panel, "11 22 33");
                 ui.RunOperation("bttnMultiReadTag", panel);
                 Assert.Contains("读标签失败：【ISO】输入的\"访问密码\"必须是长度为16位的十六进制数", ui.Messages);
+                Assert.DoesNotContain("开始执行读标签", ui.Log);
 
                 SetIsoRead(ui, panel, "01 02 03 04");
                 ui.RunOperation("bttnMultiReadTag", panel);

@@ -144,8 +144,12 @@ namespace ZRM100.Tests
                 Control panel = ui.Panel("settingPanel");
                 ui.Check("rdbUpdate", panel);
                 ui.OnDialog = UiSession.ChooseFile(path);
-                ui.Click("btnSetBase", panel);
-                Assert.True(UiSession.WaitFor(() => ui.Messages.Contains("固件升级成功")));
+                // Another program holds the file open for reading only, which the upgrade must allow.
+                using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    ui.Click("btnSetBase", panel);
+                    Assert.True(UiSession.WaitFor(() => ui.Messages.Contains("固件升级成功")));
+                }
 
                 ui.Check("rdbReadLog", panel);
                 ui.Click("btnSetBase", panel);

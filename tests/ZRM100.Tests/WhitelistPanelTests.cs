@@ -114,7 +114,7 @@ namespace ZRM100.Tests
                 Assert.Equal("E2 00", ui.Get<TextBox>("tbxMask1", panel).Text);
                 Assert.True(ui.Get<CheckBox>("cbxEnable2", panel).Checked);
                 Assert.Equal(3, ui.Get<ComboBox>("cbxMembank2", panel).SelectedIndex);
-                Assert.Equal("-1", ui.Get<TextBox>("tbxStartAddr2", panel).Text);
+                Assert.Equal("65535", ui.Get<TextBox>("tbxStartAddr2", panel).Text);
                 Assert.Equal("AB CD EF", ui.Get<TextBox>("tbxMask2", panel).Text);
                 Assert.False(ui.Get<CheckBox>("cbxEnable3", panel).Checked);
 
