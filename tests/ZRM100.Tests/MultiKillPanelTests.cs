@@ -81,11 +81,7 @@ namespace ZRM100.Tests
                 // A tag chosen, the list reloaded, then the tick taken off: the kill goes to every tag.
                 ui.Answer = "Yes";
                 MultiReadPanelTests.ChooseTag(ui, panel, "5A 5A 00 00 00 00 00 02");
-                Inventory(ui);
-                ComboBox tags = ui.Get<ComboBox>("cmbTags", ui.Panel(panel.Name));
-                tags.DroppedDown = true;
-                UiSession.Pump(50);
-                tags.DroppedDown = false;
+                MultiReadPanelTests.ReloadTags(ui, panel);
                 ui.Get<CheckBox>("cbxSelectTag", panel).Checked = false;
                 ui.RunOperation("btnKillTag", panel);
                 Assert.Equal(2, Regex.Matches(ui.Log, "标签返回错误：0x04").Count);

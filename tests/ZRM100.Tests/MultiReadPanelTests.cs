@@ -27,9 +27,9 @@ namespace ZRM100.Tests
         }
 
         /// <summary>
-        /// Runs an inventory, then picks the tag of that code in the panel's tag list.
+        /// Runs an inventory, then opens the panel's tag list so that it loads the new tags.
         /// </summary>
-        internal static void ChooseTag(UiSession ui, Control panel, string code)
+        internal static ComboBox ReloadTags(UiSession ui, Control panel)
         {
             InventoryPanelTests.InventoryFor(ui, ui.Panel("inventoryPanel"), "bttnMultiInventory", "1");
             ui.Panel(panel.Name);
@@ -37,6 +37,15 @@ namespace ZRM100.Tests
             tags.DroppedDown = true;
             UiSession.Pump(50);
             tags.DroppedDown = false;
+            return tags;
+        }
+
+        /// <summary>
+        /// Reloads the panel's tag list, then picks the tag of that code in it.
+        /// </summary>
+        internal static void ChooseTag(UiSession ui, Control panel, string code)
+        {
+            ComboBox tags = ReloadTags(ui, panel);
             tags.SelectedItem = tags.Items.Cast<object>().First(t => t.ToString() == code);
             ui.Check("cbxSelectTag", panel);
             Assert.Equal("选定标签：" + code, ui.Get<Label>("lblSelectedTag", panel).Text);
