@@ -213,10 +213,10 @@ namespace ZRM100
             inventoryPanel.SetProtocalMask(protoMask);
             multiReadPanel.SetMultiReadPanel(protoMask);
             multiWritePanel.SetMultiWritePanel(protoMask);
-            multiKillPanel.SetMultiWritePanel(protoMask);
+            multiKillPanel.SetMultiKillPanel(protoMask);
             multiIsoRFPanel.multiISOInitSetting();
             multiGbRFPanel.multiGBInitSetting();
-            multiGjbRFPanel.multiGBInitSetting();
+            multiGjbRFPanel.multiGJBInitSetting();
             whitelistPanel.GetSettings();
             settingPanel.GetSettings();
         }

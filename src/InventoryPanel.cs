@@ -164,7 +164,7 @@ namespace ZRM100
             this.cbx_useFieldsSetting.Checked = false;
         }
 
-        private void EpcPanel_Load(object sender, EventArgs e)
+        private void InventoryPanel_Load(object sender, EventArgs e)
         {
             try
             {
@@ -775,7 +775,7 @@ namespace ZRM100
 					}
 
                     // Settings hold the radio index in btmp, not the command type, so that
-                    // EpcPanel_Load can reselect the radio button. They are saved before the
+                    // InventoryPanel_Load can reselect the radio button. They are saved before the
                     // thread starts, even if the run then fails.
                     Settings.Default.InvTypeCfg = btmp;
                     Settings.Default.InvParam = m_uiInvParam;
@@ -2068,7 +2068,7 @@ namespace ZRM100
             base.Controls.Add(this.label1);
             base.Name = "InventoryPanel";
             base.Size = new Size(0x374, 0x16c);
-            base.Load += new EventHandler(this.EpcPanel_Load);
+            base.Load += new EventHandler(this.InventoryPanel_Load);
             this.gbx_inventFileds.ResumeLayout(false);
             this.gbx_inventFileds.PerformLayout();
             base.ResumeLayout(false);

@@ -442,7 +442,7 @@ namespace ZRM100
         /// <summary>
         /// 初始化界面参数
         /// </summary>
-        internal void multiGBInitSetting()
+        internal void multiGJBInitSetting()
         {
             ZRM100_Net.Reader reader = Reader;
             if ( reader == null || !reader.IsOpened )

@@ -89,7 +89,7 @@ namespace ZRM100
         /// Each bit of protoMsk enables one protocol: 0x01 ISO, 0x02 GB, 0x04 GJB. With no bit set,
         /// the kill group stays hidden and no protocol can be chosen.
         /// </summary>
-        public void SetMultiWritePanel(byte protoMsk)
+        public void SetMultiKillPanel(byte protoMsk)
         {
             m_protoMask = protoMsk;
 
