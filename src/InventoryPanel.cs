@@ -82,11 +82,11 @@ namespace ZRM100
         private ColumnHeader colProto;
         /// <summary>
         /// Tags are stored by code through TagCodeCompare, so repeated reads of one code hit the
-        /// same entry. m_tags2 holds the same items in first-seen order and drives paging and
+        /// same entry. m_tagList holds the same items in first-seen order and drives paging and
         /// export. Both are guarded by lock(m_tags).
         /// </summary>
         private Dictionary<byte[], ShowTagItem> m_tags = new Dictionary<byte[], ShowTagItem>(1024, new TagCodeCompare());
-        private List<ShowTagItem> m_tags2 = new List<ShowTagItem>(1024);
+        private List<ShowTagItem> m_tagList = new List<ShowTagItem>(1024);
         private int m_iInvTagCount;
         private int m_iInvStartTick;
         /// <summary>
@@ -137,7 +137,7 @@ namespace ZRM100
         /// </summary>
         public ShowTagItem[] TagItems
         {
-            get { lock (m_tags) { return m_tags2.ToArray(); } }
+            get { lock (m_tags) { return m_tagList.ToArray(); } }
         }
 
         public InventoryPanel()
@@ -244,7 +244,7 @@ namespace ZRM100
                 lock (m_tags)
                 {
                     m_tags.Clear();
-                    m_tags2.Clear();
+                    m_tagList.Clear();
 
                     m_iPageIndex = 0;
                     m_iInvTagCount = 0;
@@ -619,7 +619,7 @@ namespace ZRM100
                         return;
                     }
 
-                    viewTagCount = m_tags2.Count;
+                    viewTagCount = m_tagList.Count;
                     invTagCount = m_iInvTagCount;
                     invTimeMs = m_iInvTimeMs;
 
@@ -632,7 +632,7 @@ namespace ZRM100
 
                     for (Int32 i = 0; (i < m_iPageLines) && (iPage < viewTagCount); i++, iPage++)
                     {
-                        ShowTagItem sti = m_tags2[iPage];
+                        ShowTagItem sti = m_tagList[iPage];
                         ListViewItem item = new ListViewItem((iPage + 1).ToString());
                         item.Tag = sti;
                         // The high byte of the type word selects the protocol: 0x01 ISO, 0x02 GB,
@@ -1070,7 +1070,7 @@ namespace ZRM100
 				lock (m_tags)
 				{
 					m_tags.Clear();
-					m_tags2.Clear();
+					m_tagList.Clear();
 				}
 
 				ShowTag();
@@ -1132,7 +1132,7 @@ namespace ZRM100
 						{
 							sti = new ShowTagItem(tag);
 							m_tags.Add(tag.Code, sti);
-							m_tags2.Add(sti);
+							m_tagList.Add(sti);
 						}
 					
                         m_iInvTagCount++;

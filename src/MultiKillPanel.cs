@@ -644,7 +644,7 @@ namespace ZRM100
                         }
                     }
 
-                    ShowTagResp2(showTagResp);
+                    ShowTagResp(showTagResp);
                 }
 
                 // This runs on the worker thread, so the end-of-run UI update must be marshalled
@@ -667,7 +667,7 @@ namespace ZRM100
         }
 
         private delegate void ShowTagRespHandler(ShowTagResp item);
-        private void ShowTagResp2(ShowTagResp item)
+        private void ShowTagResp(ShowTagResp item)
         {
             try
             {
@@ -675,7 +675,7 @@ namespace ZRM100
                 // thread, and the posted copy does the update.
                 if (InvokeRequired)
                 {
-                    BeginInvoke(new ShowTagRespHandler(ShowTagResp2), new object[] { item });
+                    BeginInvoke(new ShowTagRespHandler(ShowTagResp), new object[] { item });
                     return;
                 }
 

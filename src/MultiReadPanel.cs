@@ -987,8 +987,8 @@ namespace ZRM100
                         }
                     }
 
-                    // Called outside the lock. ShowTagResp1 marshals to the UI thread by itself.
-                    this.ShowTagResp1(showItem);
+                    // Called outside the lock. ShowTagResp marshals to the UI thread by itself.
+                    this.ShowTagResp(showItem);
                 }
 
                 // Reached only when GetReadResp returns null (end of data) or a stop is requested.
@@ -1007,14 +1007,14 @@ namespace ZRM100
                 this.DoStopOperation();
             }
         }
-        private void ShowTagResp1(ShowTagResp item)
+        private void ShowTagResp(ShowTagResp item)
         {
             try
             {
                 // 显示函数必须在UI线程中调用
                 if (this.InvokeRequired)
                 {
-                    this.BeginInvoke(new ShowTagRespHandler(ShowTagResp1), new object[] { item });
+                    this.BeginInvoke(new ShowTagRespHandler(ShowTagResp), new object[] { item });
                     return;
                 }
 

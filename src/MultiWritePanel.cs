@@ -405,7 +405,7 @@ namespace ZRM100 {
                                 m_tags.Add(respKey, resp);
                             }
                         }
-                        ShowTagResp2(resp);
+                        ShowTagResp(resp);
                     }
                 }
                 // The end-of-operation UI reset runs on the UI thread, since this method runs on
@@ -426,7 +426,7 @@ namespace ZRM100 {
         }
 
         private delegate void ShowTagRespHandler(ShowTagResp item);
-        private void ShowTagResp2(ShowTagResp item)
+        private void ShowTagResp(ShowTagResp item)
         {
             try
             {
@@ -434,7 +434,7 @@ namespace ZRM100 {
                 // before touching the list view.
                 if (this.InvokeRequired)
                 {
-                    this.BeginInvoke(new ShowTagRespHandler(ShowTagResp2), new object[] { item });
+                    this.BeginInvoke(new ShowTagRespHandler(ShowTagResp), new object[] { item });
                     return;
                 }
                 // A tag reports success with a different status per protocol: 255 under ISO and 0
@@ -952,7 +952,7 @@ namespace ZRM100 {
                                 m_tags.Add(respKey, resp);
                             }
                         }
-                        ShowTagResp2(resp);
+                        ShowTagResp(resp);
                     }
                 }
                 // Control state must be restored on the UI thread, so the reset is posted with

@@ -744,7 +744,7 @@ namespace ZRM100
                     while (remaining >= 1024)
                     {
                         file.Read(arrRxBuf, 0, 1024);
-                        PackYModem2(arrTxBuf, arrRxBuf, index);
+                        PackYModemStxFrame(arrTxBuf, arrRxBuf, index);
                         index++;
                         // 0x405 is 1029 bytes, the full length of an STX frame.
                         reader.Update(0xc1, 0x405, arrTxBuf, 15 * 1000, true);
@@ -755,7 +755,7 @@ namespace ZRM100
                     while (remaining >= 128)
                     {
                         file.Read(arrRxBuf, 0, 128);
-                        PackYModem1(arrTxBuf, arrRxBuf, index);
+                        PackYModemSohFrame(arrTxBuf, arrRxBuf, index);
                         index++;
                         reader.Update(0xc1, 0x85, arrTxBuf, 15 * 1000, true);
 
@@ -773,7 +773,7 @@ namespace ZRM100
                             arrRxBuf[i] = 0x1a;
                         }
 
-                        PackYModem1(arrTxBuf, arrRxBuf, index);
+                        PackYModemSohFrame(arrTxBuf, arrRxBuf, index);
                         reader.Update(0xc1, 0x85, arrTxBuf, 15 * 1000, true);
                     }
 
@@ -903,7 +903,7 @@ namespace ZRM100
         /// Builds a 133-byte SOH frame from the first 128 bytes of the read buffer. The second
         /// header byte is the one's complement of the block number, for example index 3 gives 0xFC.
         /// </summary>
-        private void PackYModem1(byte[] arrTxBuf, byte[] arrReadBuf, byte index)
+        private void PackYModemSohFrame(byte[] arrTxBuf, byte[] arrReadBuf, byte index)
         {
             arrTxBuf[0] = MODEM_SOH;
             arrTxBuf[1] = index;
@@ -919,7 +919,7 @@ namespace ZRM100
         /// Builds a 1029-byte STX frame from the 1024-byte read buffer. Its CRC is stored at
         /// offsets 1027 and 1028, high byte first.
         /// </summary>
-        private void PackYModem2(byte[] arrTxBuf, byte[] arrReadBuf, byte index)
+        private void PackYModemStxFrame(byte[] arrTxBuf, byte[] arrReadBuf, byte index)
         {
             arrTxBuf[0] = MODEM_STX;
             arrTxBuf[1] = index;
