@@ -1085,7 +1085,7 @@ namespace ZRM100
 						// An empty reply ends the run. Comm timeouts and format errors are retried
 						// until the owner form closes. Any other reader error ends the run through
 						// the outer catch.
-						byte[] uii = reader.MultiProto.GetTagUii((UInt16)1000);
+						byte[] uii = reader.MultiProto.GetTagUii(1000);
 						if (uii.Length == 0)
 						{
 							tag = null;

@@ -537,11 +537,11 @@ namespace ZRM100
                     {
                         // A zero-length mask clears any mask left over from an earlier single-tag
                         // run, so the batch run is not narrowed by it.
-                        reader.ISO.SetSelectMask(0, (byte)0, Util.EmptyArray);
+                        reader.ISO.SetSelectMask(0, 0, Util.EmptyArray);
                     }
                     else
                     {
-                        reader.GB.SetSortMask(0, (byte)0, Util.EmptyArray);
+                        reader.GB.SetSortMask(0, 0, Util.EmptyArray);
                     }
                 }
 
@@ -639,7 +639,7 @@ namespace ZRM100
                         }
                         else
                         {
-                            showTagResp = new ShowTagResp((byte)5, resp);
+                            showTagResp = new ShowTagResp(5, resp);
                             m_tags.Add(key, showTagResp);
                         }
                     }

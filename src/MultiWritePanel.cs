@@ -331,7 +331,7 @@ namespace ZRM100 {
                 }
                 else
                 {
-                    reader.GB.SetSortMask(0, (byte)0, Util.EmptyArray);
+                    reader.GB.SetSortMask(0, 0, Util.EmptyArray);
                 }
 
                 if (m_strProto == "GB")
@@ -401,7 +401,7 @@ namespace ZRM100 {
                             }
                             else
                             {
-                                resp = new ShowTagResp((byte)3, item);
+                                resp = new ShowTagResp(3, item);
                                 m_tags.Add(respKey, resp);
                             }
                         }
@@ -875,11 +875,11 @@ namespace ZRM100 {
                 {
                     if (m_strProto == "ISO")
                     {
-                        reader.ISO.SetSelectMask(0, (byte)0, Util.EmptyArray);
+                        reader.ISO.SetSelectMask(0, 0, Util.EmptyArray);
                     }
                     else
                     {
-                        reader.GB.SetSortMask(0, (byte)0, Util.EmptyArray);
+                        reader.GB.SetSortMask(0, 0, Util.EmptyArray);
                     }
                 }
 
@@ -948,7 +948,7 @@ namespace ZRM100 {
                             }
                             else
                             {
-                                resp = new ShowTagResp((byte)2, item);
+                                resp = new ShowTagResp(2, item);
                                 m_tags.Add(respKey, resp);
                             }
                         }

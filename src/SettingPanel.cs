@@ -648,7 +648,7 @@ namespace ZRM100
                 // Command 0x02 waits up to 5000 ms and passes true, where the polls below pass
                 // false. The one-second sleep after it gives the reader time to act before the
                 // link is closed and reopened.
-                reader.Update((byte)0x02, 0x00, Util.EmptyArray, 5000, true);
+                reader.Update(0x02, 0x00, Util.EmptyArray, 5000, true);
                 System.Threading.Thread.Sleep(1000);
 
                 // Only serial and network links are handled. Any other state throws before the
@@ -670,7 +670,7 @@ namespace ZRM100
 
                     do
                     {
-                        if (reader.Update((byte)0x03, 0x00, Util.EmptyArray, 100, false))
+                        if (reader.Update(0x03, 0x00, Util.EmptyArray, 100, false))
                         {
                             break;
                         }
@@ -703,7 +703,7 @@ namespace ZRM100
 
                     // On the network path, 0x03 is sent once with a 5000 ms timeout and passes
                     // true, unlike the serial polling.
-                    reader.Update((byte)0x03, 0x00, Util.EmptyArray, 5000, true);
+                    reader.Update(0x03, 0x00, Util.EmptyArray, 5000, true);
                 }
                 else
                 {
@@ -724,14 +724,14 @@ namespace ZRM100
                     // Each 0xC0 call with no payload and a 15-second timeout comes before a frame
                     // that starts a phase: the header frame, the first data block and the closing
                     // frame.
-                    reader.Update((byte)0xC0, 0x00, null, 15 * 1000, true);
+                    reader.Update(0xC0, 0x00, null, 15 * 1000, true);
 
                     PackYModemFirstFrame(arrTxBuf, Path.GetFileName(fileName), (int)file.Length);
                     // 0x85 is 133 bytes: 3 header bytes, 128 data bytes and 2 CRC bytes. This is
                     // the size of every SOH frame.
                     reader.Update(0xc1, 0x85, arrTxBuf, 15 * 1000, true);
 
-                    reader.Update((byte)0xC0, 0x00, null, 15 * 1000, true);
+                    reader.Update(0xC0, 0x00, null, 15 * 1000, true);
 
                     // Data is cut into 1024-byte STX blocks first, then 128-byte SOH blocks, then
                     // one padded SOH block. For example, a 1300-byte file is sent as one 1024-byte
@@ -808,7 +808,7 @@ namespace ZRM100
 
                     do
                     {
-                        if (reader.Update((byte)0x04, 0, Util.EmptyArray, 100, false))
+                        if (reader.Update(0x04, 0, Util.EmptyArray, 100, false))
                         {
                             return;
                         }
@@ -839,7 +839,7 @@ namespace ZRM100
                         }
                     }
 
-                    reader.Update((byte)0x04, 0x00, Util.EmptyArray, 5000, true);
+                    reader.Update(0x04, 0x00, Util.EmptyArray, 5000, true);
                 }
             }
         }
