@@ -465,8 +465,8 @@ namespace ZRM100
         {
             try
             {
-                Reader p = this.Reader;
-                if (p == null)
+                Reader reader = this.Reader;
+                if (reader == null)
                 {
                     throw new Exception("程序出现意外错误");
                 }
@@ -477,7 +477,7 @@ namespace ZRM100
                 {
                     this.StopOperation = true;
                     CloseOperationThread();
-                    p.MultiProto.InventoryStop(s_usStopInventoryTimeout);
+                    reader.MultiProto.InventoryStop(s_usStopInventoryTimeout);
                     bttnMultiReadTag.Text = "读取标签";
                 }
                 else
